@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class SettingAnimationLoader : MonoBehaviour
+{
+	public void stopSettinganimation()
+	{
+		GetComponent<Animation>().Stop();
+	}
+}
