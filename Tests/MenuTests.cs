@@ -146,12 +146,18 @@ public class MenuTests : IDisposable
 	{
 		Start();
 		PlayerPrefs.SetInt("level3Unlock", 0);
-		Click("Menu nextMap", "Menu nextMap", "Menu nextMap");
+		Click("Menu nextMap", "Menu nextMap");
 		Shown("Map3", "PrevButton", "NextButton", "LockMap");
 		Hidden("Map2", "SelectMap");
 		Click("Menu BackMap");
 		Shown("Map2", "SelectMap");
 		Hidden("Map3", "LockMap");
+		for (int i = 0; i < 7; i++)
+		{
+			Click("Menu nextMap");
+		}
+		Shown("Map8");
+		Hidden("Map7", "NextButton");
 	}
 
 	[Fact]
@@ -168,6 +174,11 @@ public class MenuTests : IDisposable
 		Scene.Run();
 		Shown("LevelGui", "Level1");
 		Hidden("Level2");
+		Click("Menu nextMap", "Menu nextMap", "Menu SelectedMap");
+		Shown("Level4");
+		Click("Menu BackMap", "Menu SelectedMap");
+		Shown("Level3");
+		Hidden("Level4");
 	}
 
 	[Fact]

@@ -746,7 +746,7 @@ public class MenuController1 : MonoBehaviour
 
 	private void nextMap()
 	{
-		if(mapIndex < 2)
+		if(mapIndex < 7)
 		{
 			mapIndex ++;
 			Maps[mapIndex].SetActive(true);
@@ -766,7 +766,7 @@ public class MenuController1 : MonoBehaviour
 
 	private void BackMap()
 	{
-		if(mapIndex==0)
+		if(mapIndex<=1)
 		{
 			prevButton.SetActive(false);
 		}
@@ -894,7 +894,7 @@ public class MenuController1 : MonoBehaviour
 
 	private void HideLevel()
 	{
-		for(int i=0; i<3; i++)
+		for(int i=0; i<8; i++)
 		{
 			Levels[i].SetActive(false);
 		}
